@@ -31,6 +31,7 @@ namespace TimeTraveller
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
             this.btnHide = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.btnChange = new System.Windows.Forms.Button();
             this.lblLocation = new System.Windows.Forms.Label();
             this.lblCurrentTimezone = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -57,6 +58,7 @@ namespace TimeTraveller
             // 
             // groupBox2
             // 
+            this.groupBox2.Controls.Add(this.btnChange);
             this.groupBox2.Controls.Add(this.lblLocation);
             this.groupBox2.Controls.Add(this.lblCurrentTimezone);
             this.groupBox2.Controls.Add(this.label2);
@@ -67,6 +69,16 @@ namespace TimeTraveller
             this.groupBox2.TabIndex = 9;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Current location found by Sample Geo real-time location server";
+            // 
+            // btnChange
+            // 
+            this.btnChange.Location = new global::System.Drawing.Point(468, 42);
+            this.btnChange.Name = "btnChange";
+            this.btnChange.Size = new global::System.Drawing.Size(106, 23);
+            this.btnChange.TabIndex = 4;
+            this.btnChange.Text = "Not right?";
+            this.btnChange.UseVisualStyleBackColor = true;
+            this.btnChange.Click += new global::System.EventHandler(this.btnChange_Click);
             // 
             // lblLocation
             // 
@@ -176,6 +188,7 @@ namespace TimeTraveller
         #endregion
 		private System.Windows.Forms.Button btnHide;
 		private System.Windows.Forms.GroupBox groupBox2;
+		private System.Windows.Forms.Button btnChange;
 		private System.Windows.Forms.Label lblLocation;
 		private System.Windows.Forms.Label lblCurrentTimezone;
 		private System.Windows.Forms.Label label2;

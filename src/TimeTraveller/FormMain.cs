@@ -219,13 +219,19 @@ namespace TimeTraveller
 
             trayMenu = new ContextMenu();
             trayMenu.MenuItems.Add(Resource.strMenuExit, OnExit);
+            trayMenu.MenuItems.Add("New York", OnNY);
+            trayMenu.MenuItems.Add("California", OnCA);
+            trayMenu.MenuItems.Add("Deutsch", OnGerman);
+            trayMenu.MenuItems.Add("English", OnEnglish);
+            trayMenu.MenuItems.Add("Italiano", OnItalian);
 
             trayIcon = new NotifyIcon(this.components);
             trayIcon.Text              = "TimeTraveller";
             trayIcon.Icon              = iconresource.TimeTraveller16x16;
 
             // Add menu to tray icon and show it.
-            trayIcon.Click             += new EventHandler(ShowHideForm);
+            // Left button only: the right one opens the menu, whose New York and California show the form.
+            trayIcon.MouseClick        += delegate (object o, MouseEventArgs me) { if (me.Button == MouseButtons.Left) ShowHideForm(o, me); };
             trayIcon.BalloonTipClicked += new EventHandler(BalloonClick);
             trayIcon.ContextMenu        = trayMenu;
 
@@ -254,6 +260,8 @@ namespace TimeTraveller
 			this.Visible               = false;
 			Form_is_visible            = false;
 			this.ShowInTaskbar         = false;
+			// Application.Run shows the form once OnLoad has returned: hide it after that.
+			BeginInvoke(new MethodInvoker(Hide));
 
 			if (!License.Is_valid())
 			{
@@ -318,6 +326,7 @@ namespace TimeTraveller
         	string culture = "de-DE";
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
             System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
         }
 
         private void OnEnglish(object sender, EventArgs e)
@@ -325,6 +334,7 @@ namespace TimeTraveller
         	string culture = "en-IE";
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
             System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
         }
 
         private void OnItalian(object sender, EventArgs e)
@@ -332,6 +342,7 @@ namespace TimeTraveller
         	string culture = "it-IT";
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
             System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.GetCultureInfo(culture);
         }
 
 		// max. 63 chars allowed in tray icon text
@@ -400,9 +411,12 @@ namespace TimeTraveller
 		{
 			log("perform_online_check");
 
-			// Without a valid licence, the labels and icon text are not refreshed.
+			// Without a valid licence, only the icon text is refreshed (trial expired), not the labels.
 			if (!License.Is_valid())
+			{
+				Update_icon_text();
 				return;
+			}
 
 			// A failed call counts as offline, which also switches the worker to the 2 s interval.
 			last_check_said_we_are_online = false;
@@ -464,7 +478,8 @@ namespace TimeTraveller
 		            trayIcon.BalloonTipText += countrynamesdb_utils.Countryname_for_language(_current_Country, System.Globalization.CultureInfo.CurrentCulture.Name);
 				}
 
-	            trayIcon.ShowBalloonTip(10000);
+	            // Under Mono a balloon shows only when the UI thread opens it.
+	            Invoke(new MethodInvoker(delegate { trayIcon.ShowBalloonTip(10000); }));
 			}
 			else if (current_Country != _current_Country  ||  current_Region != _current_Region)
 			{
@@ -485,7 +500,7 @@ namespace TimeTraveller
 		            trayIcon.BalloonTipText += countrynamesdb_utils.Countryname_for_language(_current_Country, System.Globalization.CultureInfo.CurrentCulture.Name);
 				}
 
-				trayIcon.ShowBalloonTip(10000);
+				Invoke(new MethodInvoker(delegate { trayIcon.ShowBalloonTip(10000); }));
 			}
 
 			// Stored only after the comparisons above, so the next poll compares against this
@@ -516,8 +531,9 @@ namespace TimeTraveller
         	// tray click shows the form.
         	Form_is_visible = !Form_is_visible;
 
+            // ShowInTaskbar stays as Program.Main set it: under Mono a change makes the handle anew,
+            // runs OnLoad again and leaves the old window on the screen.
             this.Visible       = Form_is_visible;
-            this.ShowInTaskbar = Form_is_visible;
 
             if (this.Visible)
             {
@@ -528,7 +544,6 @@ namespace TimeTraveller
 		private void btnHide_Click(object sender, EventArgs e)
 		{
 			this.Visible       = false;
-			this.ShowInTaskbar = false;
         	Form_is_visible    = false;
 		}
 
