@@ -298,6 +298,8 @@ namespace TimeTraveller
 				log ("Error in OnExit: " + exc.ToString());
 			}
 
+			// Hidden before the exit: Mono's finalizer would otherwise remove it once more and crash.
+			trayIcon.Visible = false;
 			Application.Exit();
         }
 
