@@ -49,7 +49,7 @@ namespace TimeTravellerService
 				next_place = null;
 				found = place != null && places.ContainsKey(place) ? places[place] : nothing_found;
 				last_check = DateTime.Now;
-				Console.WriteLine(last_check.ToString("HH:mm:ss") + " location check: " + (found[0] == "" ? "nothing found" : string.Join(", ", found)));
+				Console.WriteLine(last_check.ToString("HH:mm:ss") + " location check: " + (found[0] == "" ? "nothing found" : string.Join(", ", Array.FindAll(found, value => value != ""))));
 			}
 		}
 

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -116,7 +115,7 @@ namespace TimeTraveller.Tests
 			wait_for(() => text(form, "lblLocation") == "Germany", 20);
 			Assert.Equal("W. Europe Standard Time", text(form, "lblCurrentTimezone"));
 			Assert.Equal("TimeTraveller - in Germany\nW. Europe Standard Time", field<NotifyIcon>(form, "trayIcon").Text);
-			Assert.Single(File.ReadAllLines(logname).Skip(log_lines).Where(line => line.EndsWith(":OnLoad")));
+			Assert.Single(File.ReadAllLines(logname).Skip(log_lines), line => line.EndsWith(":OnLoad"));
 			wait_for(() => !form.Visible, 5);
 
 			tray_click(form);
@@ -180,9 +179,8 @@ namespace TimeTraveller.Tests
 			finally
 			{
 				click_menu(form, "English");
-				CultureInfo.DefaultThreadCurrentCulture = null;
+				exit_program(form);
 			}
-			exit_program(form);
 		}
 
 		[Fact]
