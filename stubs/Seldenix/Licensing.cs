@@ -1,6 +1,6 @@
 // Stand-in for the maker's Seldenix licensing library, which can't be had here: only the members
-// the program calls. Its licence server always refuses, so no licence can be confirmed; the trial
-// runs 30 days from the first start.
+// the program calls. Its licence server always refuses, so no licence can be confirmed and the
+// program runs only in its 30 days of trial from the first start.
 using System;
 using System.Globalization;
 using System.Windows.Forms;
@@ -32,11 +32,6 @@ namespace Seldenix
 			this.settings = settings;
 		}
 
-		private static bool parse_date(string date, out DateTime result)
-		{
-			return DateTime.TryParseExact(date, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out result);
-		}
-
 		public bool At_Program_Start()
 		{
 			if (string.IsNullOrEmpty(settings.Init))
@@ -47,12 +42,11 @@ namespace Seldenix
 			return Is_valid();
 		}
 
-		// 0 trial expired, 1 trial running, 2 licensed, 3 licence code entered but not confirmed
+		// 0 trial expired, 1 trial running, 2 licensed, 3 licence code entered but not confirmed.
+		// 2 needs an activation code from the licence server, which always refuses here: a stored
+		// Activationcode or LicensedUntil is not taken on trust, so this stand-in never answers 2.
 		public int Licensestate()
 		{
-			DateTime date;
-			if (!string.IsNullOrEmpty(settings.Activationcode) && parse_date(settings.LicensedUntil, out date) && date >= DateTime.Today)
-				return 2;
 			if (!string.IsNullOrEmpty(settings.Code))
 				return 3;
 			if (trial_running())
@@ -62,13 +56,14 @@ namespace Seldenix
 
 		private bool trial_running()
 		{
+			// an Init in the future does not lengthen the trial
 			DateTime init;
-			return parse_date(settings.Init, out init) && (DateTime.Today - init).TotalDays < trial_days;
+			return DateTime.TryParseExact(settings.Init, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out init) && init <= DateTime.Today && (DateTime.Today - init).TotalDays < trial_days;
 		}
 
 		public bool Is_valid()
 		{
-			return Licensestate() == 2 || trial_running();
+			return trial_running();
 		}
 
 		public void Activate()

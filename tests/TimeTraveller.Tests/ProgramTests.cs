@@ -70,20 +70,25 @@ namespace TimeTraveller.Tests
 			return field<Control>(form, label).Text;
 		}
 
-		static T open_form<T>() where T : Form
+		static T open_form<T>(Func<T, bool> which = null) where T : Form
 		{
 			T form = null;
-			wait_for(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => !f.IsDisposed && f.IsHandleCreated)) != null, 20);
+			wait_for(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => !f.IsDisposed && f.IsHandleCreated && (which == null || which(f)))) != null, 20);
 			return form;
 		}
 
 		// Program.Main on a thread of its own, as the program starts it
-		FormMain start_program()
+		void run_program()
 		{
 			typeof(FormMain).GetField("License", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			ui_thread = new Thread(() => typeof(FormMain).Assembly.EntryPoint.Invoke(null, null));
 			ui_thread.SetApartmentState(ApartmentState.STA);
 			ui_thread.Start();
+		}
+
+		FormMain start_program()
+		{
+			run_program();
 			FormMain form = open_form<FormMain>();
 			wait_for(() => field<Thread>(form, "TT_thread") != null, 20);
 			return form;
@@ -143,9 +148,7 @@ namespace TimeTraveller.Tests
 			fixture.Dispose();
 			try
 			{
-				ui_thread = new Thread(() => typeof(FormMain).Assembly.EntryPoint.Invoke(null, null));
-				ui_thread.SetApartmentState(ApartmentState.STA);
-				ui_thread.Start();
+				run_program();
 				Form_no_TT_Service dialog = open_form<Form_no_TT_Service>();
 				dialog.Invoke(new MethodInvoker(dialog.AcceptButton.PerformClick));
 				Assert.True(ui_thread.Join(20000));
@@ -206,20 +209,27 @@ namespace TimeTraveller.Tests
 			FormMain form = start_program();
 			wait_for(() => field<NotifyIcon>(form, "trayIcon").Text.StartsWith("TimeTraveller: Trial expired"), 20);
 			Assert.Equal("Your trial period has expired.", text(form, "licensestate"));
+			Assert.Equal("TimeTraveller: trial expired", field<NotifyIcon>(form, "trayIcon").BalloonTipTitle);
 			Thread.Sleep(3000);
 			Assert.Equal("Location not yet found.", text(form, "lblLocation"));
 			exit_program(form);
 		}
 
 		[Fact]
-		public void Licence_data_saved_at_the_first_start_is_loaded_again()
+		public void Licence_code_entered_in_the_trial_is_saved_and_loaded_again()
 		{
 			FormMain form = start_program();
 			wait_for(() => text(form, "licensestate") == "Trial period running.", 20);
+			tray_click(form);
+			form.BeginInvoke(new MethodInvoker(field<Button>(form, "btnEnterLicense").PerformClick));
+			Form dialog = open_form<Form>(f => f.Controls.OfType<TextBox>().Any());
+			dialog.Invoke(new MethodInvoker(() => { dialog.Controls.OfType<TextBox>().Single().Text = "TT-1234"; dialog.AcceptButton.PerformClick(); }));
+			wait_for(() => text(form, "licensestate") == "License code entered, not yet confirmed.", 20);
 			exit_program(form);
 
 			cSettings settings = new cSettings(new TimeTravellerWCFServiceClient());
 			settings.LoadSettings(true);
+			Assert.Equal("TT-1234", settings.Code);
 			Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), settings.Init);
 		}
 
