@@ -73,6 +73,7 @@ namespace TimeTravellerService
 
 		public void save_licensedata(string ID, string Code, string Init, string Activationcode, string LicensedUntil, bool Warned_about_5_days_left)
 		{
+			Directory.CreateDirectory(Path.GetDirectoryName(licensefile));
 			File.WriteAllLines(licensefile, new[] { ID, Code, Init, Activationcode, LicensedUntil, Warned_about_5_days_left.ToString() });
 		}
 
