@@ -40,7 +40,7 @@ namespace TimeTraveller
 					string logname1 = appdata_path + montagelogname;
 					string logname2 = logname1 + ".old";
 
-					if ((DateTime.Now - last_time_shortened).Hours < 1)
+					if ((DateTime.Now - last_time_shortened).TotalHours < 1)
 					{
 						// log file was shortened less than an hour ago, simply append and exit
 						if (!Directory.Exists(appdata_path))
@@ -551,6 +551,8 @@ namespace TimeTraveller
 
 		private void btnQuit_Click(object sender, EventArgs e)
 		{
+			// Quits as the tray menu's Exit does: the worker thread would otherwise keep the process alive.
+			OnExit(sender, e);
 			this.Close();
 		}
 

@@ -140,6 +140,13 @@ namespace TimeTraveller.Tests
 			DateTime last_check = fixture.client.get_time_of_last_TZ_check();
 			Thread.Sleep(4000);
 			Assert.Equal(last_check, fixture.client.get_time_of_last_TZ_check());
+
+			// the window's quit ends the program as Exit does
+			form = start_program();
+			worker = field<Thread>(form, "TT_thread");
+			form.Invoke(new MethodInvoker(() => typeof(FormMain).GetMethod("btnQuit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty })));
+			Assert.True(ui_thread.Join(20000));
+			Assert.False(worker.IsAlive);
 		}
 
 		[Fact]
