@@ -31,13 +31,13 @@ namespace TimeTraveller
 				// and trims by line.
 				logstr2 = logstr2.Replace("\n", "\\n");
 
-				string montagelogname = @"\TimeTraveller.log";
+				string logfilename = @"\TimeTraveller.log";
 				int maxlinecount      = 10000;
 				string point = logstr2;
 				try
 				{
 					string appdata_path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-					string logname1 = appdata_path + montagelogname;
+					string logname1 = appdata_path + logfilename;
 					string logname2 = logname1 + ".old";
 
 					if ((DateTime.Now - last_time_shortened).TotalHours < 1)
