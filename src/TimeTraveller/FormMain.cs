@@ -26,14 +26,12 @@ namespace TimeTraveller
 			// thread, and every call may rename or delete the files.
 			lock (fileLock)
 			{
-				string logstr2 = logstr;
 				// Newlines are escaped so each entry stays on one line; the rotation below counts
 				// and trims by line.
-				logstr2 = logstr2.Replace("\n", "\\n");
+				string logstr2 = logstr.Replace("\n", "\\n");
 
 				string logfilename = @"\TimeTraveller.log";
 				int maxlinecount      = 10000;
-				string point = logstr2;
 				try
 				{
 					string appdata_path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -51,7 +49,7 @@ namespace TimeTraveller
 
 						using (StreamWriter sw1 = File.AppendText(logname1))
 						{
-							sw1.Write(DateTime.Now.ToString() + ":" + point + Environment.NewLine);
+							sw1.Write(DateTime.Now.ToString() + ":" + logstr2 + Environment.NewLine);
 							sw1.Flush();
 							sw1.Close();
 						}
@@ -112,7 +110,7 @@ namespace TimeTraveller
 							}
 
 							File.Delete(logname2);
-							sw1.WriteLine(DateTime.Now.ToString() + ":" + point);
+							sw1.WriteLine(DateTime.Now.ToString() + ":" + logstr2);
 
 							sw1.Flush();
 							sw1.Close();
