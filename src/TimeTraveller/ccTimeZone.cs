@@ -6,8 +6,7 @@ namespace TimeTraveller
     {
         public static string DisplayName_from_TZ(string windows_tz)
         {
-            System.Collections.ObjectModel.ReadOnlyCollection<TimeZoneInfo> TZs = TimeZoneInfo.GetSystemTimeZones();
-            foreach (var TZ in TZs)
+            foreach (var TZ in TimeZoneInfo.GetSystemTimeZones())
             {
                 if (TZ.Id == windows_tz)
                     return TZ.DisplayName;
