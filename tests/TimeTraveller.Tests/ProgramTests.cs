@@ -199,13 +199,16 @@ namespace TimeTraveller.Tests
 			FormMain form = start_program();
 			wait_for(() => text(form, "lblLocation") == "Germany", 20);
 			tray_click(form);
-			form.BeginInvoke(new MethodInvoker(field<Button>(form, "btnChange").PerformClick));
+			IAsyncResult click = form.BeginInvoke(new MethodInvoker(field<Button>(form, "btnChange").PerformClick));
 			FormTZnotRight dialog = open_form<FormTZnotRight>();
 			Assert.Equal("W. Europe Standard Time", dialog.current_TZ);
 			string shown = string.Join("|", dialog.Controls.Cast<Control>().Select(c => c.Text));
 			Assert.Contains("Current time zone: W. Europe Standard Time", shown);
 			Assert.Contains("Country: Germany", shown);
 			dialog.Invoke(new MethodInvoker(dialog.AcceptButton.PerformClick));
+			// Exit only once the click has returned, as a user's would: Mono loses an exit that comes
+			// while the dialog is still closing.
+			Assert.True(click.AsyncWaitHandle.WaitOne(20000));
 			exit_program(form);
 		}
 
